@@ -71,4 +71,273 @@ namespace  Robotics.Proxy
                 new DssOperationsPortMetadata(Oak_MagROperations, Contract.Identifier, "Oak_MagROperations", ""));
         }
     }
+
+    public class Oak_MagROperations : PortSet
+    {
+        public Oak_MagROperations()
+            :
+                base(
+                    typeof(Get),
+                    typeof(SetReportMode),
+                    typeof(SetLedMode),
+                    typeof(SetSampleRate),
+                    typeof(SetReportRate),
+                    typeof(SetUserDeviceName),
+                    typeof(SetUserChannelName),
+                    typeof(SetRegisterValue),
+                    typeof(SetSensorStatus),
+                    typeof(SetSensitivity),
+                    typeof(SetReadMode),
+                    typeof(SetOTPUserRegister),
+                    typeof(SetOTPFactoryRegister),
+                    typeof(ResetToFactoryDefaults),
+                    typeof(GetReportMode),
+                    typeof(GetLedMode),
+                    typeof(GetSampleRate),
+                    typeof(GetReportRate),
+                    typeof(GetUserDeviceName),
+                    typeof(GetUserChannelName),
+                    typeof(GetRegisterValue),
+                    typeof(GetSensorStatus),
+                    typeof(GetSensitivity),
+                    typeof(GetReadMode),
+                    typeof(GetOTPUserRegister),
+                    typeof(GetOTPFactoryRegister))
+        {
+        }
+    }
+
+    public class Get : Get<GetRequestType, PortSet<Oak_MagRState, Fault>>
+    {
+        public Get(GetRequestType body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetReportMode : Update<SetReportModeQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetReportMode(SetReportModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetLedMode : Update<SetLedModeQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetLedMode(SetLedModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetSampleRate : Update<SetSampleRateQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetSampleRate(SetSampleRateQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetReportRate : Update<SetReportRateQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetReportRate(SetReportRateQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetUserDeviceName : Update<SetUserDeviceNameQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetUserDeviceName(SetUserDeviceNameQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetUserChannelName : Update<SetUserChannelNameQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetUserChannelName(SetUserChannelNameQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetRegisterValue : Update<SetRegisterValueQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetRegisterValue(SetRegisterValueQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetSensorStatus : Update<SetSensorStatusQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetSensorStatus(SetSensorStatusQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetSensitivity : Update<SetSensitivityQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetSensitivity(SetSensitivityQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetReadMode : Update<SetReadModeQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetReadMode(SetReadModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetOTPUserRegister : Update<SetOTPUserRegisterQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetOTPUserRegister(SetOTPUserRegisterQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class SetOTPFactoryRegister : Update<SetOTPFactoryRegisterQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public SetOTPFactoryRegister(SetOTPFactoryRegisterQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class ResetToFactoryDefaults : Update<ResetToFactoryDefaultsQuery, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        public ResetToFactoryDefaults(ResetToFactoryDefaultsQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetReportMode : Query<GetReportModeQuery, PortSet<GetReportModeResponse, Fault>>
+    {
+        public GetReportMode(GetReportModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetLedMode : Query<GetLedModeQuery, PortSet<GetLedModeResponse, Fault>>
+    {
+        public GetLedMode(GetLedModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetSampleRate : Query<GetSampleRateQuery, PortSet<GetSampleRateResponse, Fault>>
+    {
+        public GetSampleRate(GetSampleRateQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetReportRate : Query<GetReportRateQuery, PortSet<GetReportRateResponse, Fault>>
+    {
+        public GetReportRate(GetReportRateQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetUserDeviceName : Query<GetUserDeviceNameQuery, PortSet<GetUserDeviceNameResponse, Fault>>
+    {
+        public GetUserDeviceName(GetUserDeviceNameQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetUserChannelName : Query<GetUserChannelNameQuery, PortSet<GetUserChannelNameResponse, Fault>>
+    {
+        public GetUserChannelName(GetUserChannelNameQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetRegisterValue : Query<GetRegisterValueQuery, PortSet<GetRegisterValueResponse, Fault>>
+    {
+        public GetRegisterValue(GetRegisterValueQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetSensorStatus : Query<GetSensorStatusQuery, PortSet<GetSensorStatusResponse, Fault>>
+    {
+        public GetSensorStatus(GetSensorStatusQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetSensitivity : Query<GetSensitivityQuery, PortSet<GetSensitivityResponse, Fault>>
+    {
+        public GetSensitivity(GetSensitivityQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetReadMode : Query<GetReadModeQuery, PortSet<GetReadModeResponse, Fault>>
+    {
+        public GetReadMode(GetReadModeQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetOTPUserRegister : Query<GetOTPUserRegisterQuery, PortSet<GetOTPUserRegisterResponse, Fault>>
+    {
+        public GetOTPUserRegister(GetOTPUserRegisterQuery body)
+            :
+                base(body)
+        {
+        }
+    }
+
+    public class GetOTPFactoryRegister : Query<GetOTPFactoryRegisterQuery, PortSet<GetOTPFactoryRegisterResponse, Fault>>
+    {
+        public GetOTPFactoryRegister(GetOTPFactoryRegisterQuery body)
+            :
+                base(body)
+        {
+        }
+    }
 }
