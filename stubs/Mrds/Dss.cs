@@ -35,14 +35,11 @@ namespace Microsoft.Dss.Core
         {
             Port = port;
             Contract = contract;
-            Name = name;
         }
 
         public PortSet Port { get; }
 
         public string Contract { get; }
-
-        public string Name { get; }
     }
 
     public class DssCombinedOperationsPort
