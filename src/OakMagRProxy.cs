@@ -88,12 +88,10 @@ namespace Robotics.Proxy
 		/// </summary>
 		public virtual object Deserialize(System.IO.BinaryReader reader)
 		{
-			byte x_nullable;
-			x_nullable = reader.ReadByte();
 			// Any nonzero flag counts as present, not just 1. On flag 0 nothing is assigned, so
 			// the field keeps whatever value this instance already held. That value is null only
 			// when the instance was freshly constructed.
-			if (x_nullable != 0)
+			if (reader.ReadByte() != 0)
 			{
 				// Throws EndOfStreamException if the stream ends before the length prefix or the
 				// declared number of bytes.
